@@ -1,0 +1,37 @@
+using System;
+using System.Runtime;
+using System.Runtime.CompilerServices;
+using System.Runtime.Versioning;
+using System.Windows;
+using System.Windows.Media.TextFormatting;
+using System.Runtime.ConstrainedExecution;
+using System.Runtime.ExceptionServices;
+using System.Security.Cryptography;
+using System.Security.Permissions;
+using System.Security.Policy;
+using System.Security.Authentication.ExtendedProtection;
+
+namespace VideoTool
+{
+  public partial class VideoToolsException : Exception
+  {
+    protected int _hr;
+    protected string _message;
+
+    public override string Message
+    {
+      get
+      {
+        return _message;
+      }
+    }
+
+    public uint HR
+    {
+      get
+      {
+        return (uint) this._hr;
+      }
+    }
+  }
+}
