@@ -78,6 +78,18 @@ namespace VideoTool
       _sourceLoaded = true;
     }
 
+    private unsafe void Destroy()
+    {
+      Module1.cjr((void*) this._exporter);
+      this._exporter = null;
+      Module1.cjr((void*) this._player);
+      this._player = null;
+      Module1.cjr((void*) this._playerDelegate);
+      this._playerDelegate = null;
+      Module1.MFShutdown();
+      Module1.CoUninitialize();
+    }
+
     protected virtual void Dispose(bool dispose)
     {
       if (dispose)

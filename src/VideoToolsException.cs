@@ -18,6 +18,12 @@ namespace VideoTool
     protected int _hr;
     protected string _message;
 
+    public VideoToolsException(int hr)
+    {
+      this._hr = hr;
+      this._message = string.Format("VideoTool error, HRESULT 0x{0:X8}", hr);
+    }
+
     public override string Message
     {
       get

@@ -606,3 +606,24 @@ internal struct IStream
 {
   private long _data;
 }
+
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+[NativeCppClass]
+internal struct MFExportVideoMP4
+{
+  private long _data;
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+[NativeCppClass]
+internal struct MFSoundPlayer
+{
+  private long _data;
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+[NativeCppClass]
+internal struct AudioPlayerDelegate
+{
+  private long _data;
+}
