@@ -24,7 +24,7 @@ namespace CppStandard
     [SpecialName]
     public static unsafe void ZeroFill(NativeBlock* block)
     {
-      Module1.brz(block, true, 0UL);
+      Module1.ResetBlock(block, true, 0UL);
     }
   }
 }

@@ -80,11 +80,11 @@ namespace VideoTool
 
     private unsafe void Destroy()
     {
-      Module1.cjr((void*) this._exporter);
+      Module1.delete((void*) this._exporter);
       this._exporter = null;
-      Module1.cjr((void*) this._player);
+      Module1.delete((void*) this._player);
       this._player = null;
-      Module1.cjr((void*) this._playerDelegate);
+      Module1.delete((void*) this._playerDelegate);
       this._playerDelegate = null;
       Module1.MFShutdown();
       Module1.CoUninitialize();

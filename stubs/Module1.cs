@@ -30,12 +30,12 @@ internal static unsafe class Module1
     Thread.Sleep((int) milliseconds);
   }
 
-  internal static void cjr(void* p)
+  internal static void delete(void* p)
   {
     Marshal.FreeHGlobal((System.IntPtr) p);
   }
 
-  internal static void brz(CppStandard.NativeBlock* block, bool built, ulong newSize)
+  internal static void ResetBlock(CppStandard.NativeBlock* block, bool built, ulong newSize)
   {
     *block = default(CppStandard.NativeBlock);
   }
