@@ -31,8 +31,8 @@ namespace b
       {
         RuntimeHelpers.PrepareConstrainedRegions();
         Monitor.Enter(@lock, ref flag);
-        RuntimeHelpers.PrepareDelegate((Delegate) handler);
-        this.Push((object) handler);
+        RuntimeHelpers.PrepareDelegate(handler);
+        this.Push(handler);
       }
       finally
       {

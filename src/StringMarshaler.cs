@@ -20,8 +20,7 @@ namespace msclr.interop
 
     public unsafe StringMarshaler(char** _to_object, string _from_object)
     {
-      IntPtr The_string_allocated_on_the_HGlobal_heap = Marshal.StringToHGlobalUni(_from_object);
-      this._ip = The_string_allocated_on_the_HGlobal_heap;
+      this._ip = Marshal.StringToHGlobalUni(_from_object);
       *_to_object = (char*) this._ip.ToPointer();
     }
 

@@ -19,12 +19,12 @@ namespace msclr.interop
 
     private unsafe void DestroyNative()
     {
-      Module1.delete((void*) this._ptr);
+      Module1.delete(this._ptr);
     }
 
     private unsafe void FinalizeNative()
     {
-      Module1.delete((void*) this._ptr);
+      Module1.delete(this._ptr);
     }
 
     [HandleProcessCorruptedStateExceptions]
@@ -32,7 +32,7 @@ namespace msclr.interop
     {
       if (dispose)
       {
-        Module1.delete((void*) this._ptr);
+        Module1.delete(this._ptr);
       }
       else
       {

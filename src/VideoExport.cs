@@ -52,8 +52,8 @@ namespace VideoTool
     {
       this._exporter = null;
       this._videoWidth = 0U;
-      this._videoHeight = (uint) 0;
-      Module1.CoInitializeEx((void*) null, 6U);
+      this._videoHeight = 0U;
+      Module1.CoInitializeEx(null, 6U);
       Module1.MFStartup(131184U, 0U);
     }
 
@@ -80,11 +80,11 @@ namespace VideoTool
 
     private unsafe void Destroy()
     {
-      Module1.delete((void*) this._exporter);
+      Module1.delete(this._exporter);
       this._exporter = null;
-      Module1.delete((void*) this._player);
+      Module1.delete(this._player);
       this._player = null;
-      Module1.delete((void*) this._playerDelegate);
+      Module1.delete(this._playerDelegate);
       this._playerDelegate = null;
       Module1.MFShutdown();
       Module1.CoUninitialize();
