@@ -1,11 +1,8 @@
 using System;
-using System.Drawing;
 using System.Runtime;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Runtime.Versioning;
-using System.Windows;
-using System.Windows.Media.TextFormatting;
 using System.Runtime.ConstrainedExecution;
 using System.Runtime.ExceptionServices;
 using System.Security.Cryptography;

@@ -2,8 +2,6 @@ using System;
 using System.Runtime;
 using System.Runtime.CompilerServices;
 using System.Runtime.Versioning;
-using System.Windows;
-using System.Windows.Media.TextFormatting;
 using System.Runtime.ConstrainedExecution;
 using System.Runtime.ExceptionServices;
 using System.Security.Cryptography;
